@@ -42,7 +42,7 @@ namespace Worms
 
                 found = -2;
 
-                while (found == -2)
+                while (found != -1)
                 {
                     int length = imageX / 10;
                     int height = imageY / 10;
