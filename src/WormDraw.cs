@@ -26,10 +26,12 @@ namespace Worms {
 
             for (int i = 0; i < worm.wormPoints.Count; i++) {
                 if (i != worm.wormPoints.Count - 1) {
-                    graphic.DrawImage(Image.FromFile(tailPic), worm.wormPoints[i].X, worm.wormPoints[i].Y);
+                    using (Image tail = Image.FromFile(tailPic))
+                        graphic.DrawImage(tail, worm.wormPoints[i].X, worm.wormPoints[i].Y);
                 }
                 else {
-                    graphic.DrawImage(Image.FromFile(headPic), worm.wormPoints[i].X, worm.wormPoints[i].Y);
+                    using (Image head = Image.FromFile(headPic))
+                        graphic.DrawImage(head, worm.wormPoints[i].X, worm.wormPoints[i].Y);
                 }
             }
 

@@ -73,7 +73,8 @@ namespace Worms
                         break;
                 }
 
-                graphic.DrawImage(fruit, items.itemPoints[i].point.X, items.itemPoints[i].point.Y);
+                using (fruit)
+                    graphic.DrawImage(fruit, items.itemPoints[i].point.X, items.itemPoints[i].point.Y);
             }
         }
 
@@ -87,7 +88,8 @@ namespace Worms
             {
                 if (i != this.worm.wormPoints.Count - 1)
                 {
-                    graphic.DrawImage(Properties.Resources.wormtail, this.worm.wormPoints[i].X, this.worm.wormPoints[i].Y);
+                    using (Image wormTail = Properties.Resources.wormtail)
+                        graphic.DrawImage(wormTail, this.worm.wormPoints[i].X, this.worm.wormPoints[i].Y);
                 }
                 else
                 {
@@ -107,7 +109,8 @@ namespace Worms
                             wormHead.RotateFlip(RotateFlipType.Rotate270FlipNone);
                             break;
                     }
-                    graphic.DrawImage(wormHead, this.worm.wormPoints[i].X, this.worm.wormPoints[i].Y);
+                    using (wormHead)
+                        graphic.DrawImage(wormHead, this.worm.wormPoints[i].X, this.worm.wormPoints[i].Y);
                 }
             }
         }
