@@ -92,21 +92,21 @@ namespace Worms
         public void Move(int moveDir, bool removeTail)
         {
             //Kopf des Wurms holen
-            Point tmp = getHead();
+            Point head = getHead();
             //Nach Bewegungsrichtung den Nächsten Punkt erstellen
             switch (moveDir)
             {
                 case 1:
-                    addNext(tmp.X, tmp.Y - 10);
+                    addNext(head.X, head.Y - 10);
                     break;
                 case 2:
-                    addNext(tmp.X + 10, tmp.Y);
+                    addNext(head.X + 10, head.Y);
                     break;
                 case 3:
-                    addNext(tmp.X, tmp.Y + 10);
+                    addNext(head.X, head.Y + 10);
                     break;
                 case 4:
-                    addNext(tmp.X - 10, tmp.Y);
+                    addNext(head.X - 10, head.Y);
                     break;
                 default:
                     break;
