@@ -7,7 +7,7 @@ namespace Worms
 
         public ItemPoint(System.Drawing.Point point, int item)
         {
-            this.point = new System.Drawing.Point(point.X, point.Y);
+            this.point = point;
             this.item = item;
         }
 
