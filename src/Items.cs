@@ -78,8 +78,7 @@ namespace Worms
             int ret = 0;
             Point wormHead = worm.getHead();
 
-            int found = -1;
-            found = itemPoints.FindIndex(x => x.point.X == wormHead.X && x.point.Y == wormHead.Y);
+            int found = itemPoints.FindIndex(x => x.point.X == wormHead.X && x.point.Y == wormHead.Y);
 
             if (found != -1)
 
