@@ -32,7 +32,7 @@ namespace Worms
         /// <param name="item"></param>
         public void addItem(int item)
         {
-            Random Random = new Random();
+            Random random = new Random();
             
             if (itemPoints != null)
             {
@@ -48,8 +48,8 @@ namespace Worms
                     int height = imageY / 10;
 
                     //Random die Spielfeldkoordinaten extrahieren und später mit der Breite oder Höhe multiplizieren. Fruchtkoordinaten sind also im Bereich der Spielfeldkoordinaten
-                    startX = Random.Next(0, length) * 10;
-                    startY = Random.Next(0, height) * 10;
+                    startX = random.Next(0, length) * 10;
+                    startY = random.Next(0, height) * 10;
 
                     try
                     {
